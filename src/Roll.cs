@@ -43,29 +43,29 @@ public class Roll : MonoBehaviour
         var eulerAngles = GameObject.transform.localRotation.eulerAngles;
         // Each check compares rounded Euler angles in whole degrees; a die resting between these
         // exact angles leaves only the bare label.
-        if (Mathf.RoundToInt(eulerAngles.x) == 270 && Mathf.RoundToInt(eulerAngles.z) <= 0)
+        if (Mathf.RoundToInt(eulerAngles.x) == 270 && Mathf.RoundToInt(eulerAngles.z) % 360 <= 0)
         {
             Value.text = "Dice value: 1";
         }
-        if (Mathf.RoundToInt(eulerAngles.x) <= 0 && Mathf.RoundToInt(eulerAngles.z) == 180)
+        if (Mathf.RoundToInt(eulerAngles.x) % 360 <= 0 && Mathf.RoundToInt(eulerAngles.z) == 180)
         {
             Value.text = "Dice value: 2";
         }
-        if (Mathf.RoundToInt(eulerAngles.x) <= 0 && Mathf.RoundToInt(eulerAngles.z) == 270)
+        if (Mathf.RoundToInt(eulerAngles.x) % 360 <= 0 && Mathf.RoundToInt(eulerAngles.z) == 270)
         {
             Value.text = "Dice value: 3";
         }
-        if (Mathf.RoundToInt(eulerAngles.x) <= 0 && Mathf.RoundToInt(eulerAngles.z) == 90)
+        if (Mathf.RoundToInt(eulerAngles.x) % 360 <= 0 && Mathf.RoundToInt(eulerAngles.z) == 90)
         {
             Value.text = "Dice value: 4";
         }
         // Tests run in order and a later match overwrites an earlier one, so this check wins over
-        // value 1 when both angles round to zero or below.
-        if (Mathf.RoundToInt(eulerAngles.x) <= 0 && Mathf.RoundToInt(eulerAngles.z) <= 0)
+        // value 1 when both angles round to zero or 360.
+        if (Mathf.RoundToInt(eulerAngles.x) % 360 <= 0 && Mathf.RoundToInt(eulerAngles.z) % 360 <= 0)
         {
             Value.text = "Dice value: 5";
         }
-        if (Mathf.RoundToInt(eulerAngles.x) == 90 && Mathf.RoundToInt(eulerAngles.z) <= 0)
+        if (Mathf.RoundToInt(eulerAngles.x) == 90 && Mathf.RoundToInt(eulerAngles.z) % 360 <= 0)
         {
             Value.text = "Dice value: 6";
         }

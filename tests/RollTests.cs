@@ -16,7 +16,7 @@ public class RollTests
 
     [Fact]
     public void LabelShowsTheFace() =>
-        Assert.Equal("1 2 3 4 5 6 :", string.Join(" ", Play("270 0 0\n0 0 180\n0 0 270\n0 0 90\n0 0 0\n90 0 0\n45 0 0").Select(frame => frame.Split(" (")[0][^1])));
+        Assert.Equal("1 2 3 4 5 6 : 5", string.Join(" ", Play("270 0 0\n0 0 180\n0 0 270\n0 0 90\n0 0 0\n90 0 0\n45 0 0\n359.7 0 0").Select(frame => frame.Split(" (")[0][^1])));
 
     [Fact]
     public void SpaceTossesOnlyFromTheGround()
