@@ -59,8 +59,6 @@ public class Roll : MonoBehaviour
         {
             Value.text = "Dice value: 4";
         }
-        // Tests run in order and a later match overwrites an earlier one, so this check wins over
-        // value 1 when both angles round to zero or 360.
         if (Mathf.RoundToInt(eulerAngles.x) % 360 <= 0 && Mathf.RoundToInt(eulerAngles.z) % 360 <= 0)
         {
             Value.text = "Dice value: 5";
